@@ -19,20 +19,20 @@ namespace Malodux
         /// executable folder. Starting the game from another directory makes every read fail and
         /// the game exit at the first scene.
         /// </summary>
-        static string script = @"Resources\script.txt";
-        static string riddles = @"Resources\riddles.txt";
+        static string script = @"Resources/script.txt";
+        static string riddles = @"Resources/riddles.txt";
 
         /// <summary>
         /// Each synonym file is read line by line and every line is used as a substring to look for
         /// in the player's input. An empty line matches any input, since every string contains the
         /// empty string.
         /// </summary>
-        static string checkYes = @"synonyms\yes.txt";
-        static string checkNo = @"synonyms\no.txt";
-        static string checkSearch = @"synonyms\search.txt";
-        static string checkAttack = @"synonyms\attack.txt";
-        static string checkDrink = @"synonyms\drink.txt";
-        static string checkPour = @"synonyms\pour.txt";
+        static string checkYes = @"synonyms/yes.txt";
+        static string checkNo = @"synonyms/no.txt";
+        static string checkSearch = @"synonyms/search.txt";
+        static string checkAttack = @"synonyms/attack.txt";
+        static string checkDrink = @"synonyms/drink.txt";
+        static string checkPour = @"synonyms/pour.txt";
 
 
         static void Main(string[] args)
