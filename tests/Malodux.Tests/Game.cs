@@ -10,7 +10,7 @@ namespace Malodux.Tests
     /// </summary>
     static class Game
     {
-        public static readonly string Src = FindSrc();
+        static readonly string Src = FindSrc();
         static readonly string[] Script = File.ReadAllLines(Path.Combine(Src, "Resources", "script.txt"));
         static readonly string[] Riddles = File.ReadAllLines(Path.Combine(Src, "Resources", "riddles.txt"));
 
@@ -69,26 +69,26 @@ namespace Malodux.Tests
             game.StandardInput.Write(input);
             game.StandardInput.Flush();
 
-            string Text()
+            string Printed()
             {
                 lock (output) return output.ToString().Replace("\r\n", "\n");
             }
 
             var deadline = DateTime.UtcNow.AddSeconds(90);
-            while (!game.HasExited && !(until != null && Text().Contains(until)))
+            while (!game.HasExited && !(until != null && Printed().Contains(until)))
             {
-                Assert.True(DateTime.UtcNow < deadline, "The game neither ended nor showed the text in time:\n" + Text());
+                Assert.True(DateTime.UtcNow < deadline, "The game neither ended nor showed the text in time:\n" + Printed());
                 Thread.Sleep(100);
             }
             if (!game.HasExited)
             {
                 game.Kill(true);
                 game.WaitForExit();
-                return (Text(), null);
+                return (Printed(), null);
             }
             game.WaitForExit();
             reader.Wait(5000);
-            return (Text(), game.ExitCode);
+            return (Printed(), game.ExitCode);
         }
     }
 }
