@@ -61,8 +61,8 @@ namespace Malodux
                 // Only the yes and no lists are loaded here. The other lists are read just before
                 // the scene that uses them, so a missing file only shows up when the player
                 // reaches that scene.
-                readYes = System.IO.File.ReadAllLines(checkYes);  //reads synonyms of yes and no
-                readNo = System.IO.File.ReadAllLines(checkNo);
+                readYes = File.ReadAllLines(checkYes);  //reads synonyms of yes and no
+                readNo = File.ReadAllLines(checkNo);
             }
             catch (Exception e) //Catches the exception and prints the error
             {
@@ -133,7 +133,7 @@ namespace Malodux
                 // Take(17) stops after 17 lines and returns fewer if the file is shorter, so a
                 // short script file shows a shorter intro rather than throwing. ReadLines is lazy,
                 // so the file is opened inside this try and is released once ToArray finishes.
-                script1 = System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Take(System.IO.File.ReadLines(script), 17));  //Reads the first 17 lines from the script file
+                script1 = File.ReadLines(script).Take(17).ToArray();  //Reads the first 17 lines from the script file
             }
             catch (Exception e) //Catches the exception and prints the error
             {
@@ -160,8 +160,8 @@ namespace Malodux
             
             try  //Catches an Exception where the program can't read files
             {
-                checkSearchArray = System.IO.File.ReadAllLines(checkSearch);
-                checkAttackArray = System.IO.File.ReadAllLines(checkAttack);
+                checkSearchArray = File.ReadAllLines(checkSearch);
+                checkAttackArray = File.ReadAllLines(checkAttack);
             }
             catch (Exception e) //Catches the exception and prints the error
             {
@@ -332,7 +332,7 @@ namespace Malodux
             {
                 // Skip(16) then Take(5) covers the 17th to 21st lines of the script file. The 17th
                 // line was already shown by the first Take(17), so it is printed again here.
-                script1 = System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Take(System.Linq.Enumerable.Skip(System.IO.File.ReadLines(script), 16), 5));  //Reads 5 lines after the first 16 lines of the script file
+                script1 = File.ReadLines(script).Skip(16).Take(5).ToArray();  //Reads 5 lines after the first 16 lines of the script file
             }
             catch (Exception e) //Catches the exception and prints the error
             {
@@ -362,8 +362,8 @@ namespace Malodux
 
             try  //Catches an Exception where the program can't read files
             {
-                checkDrinkArray = System.IO.File.ReadAllLines(checkDrink);  //reads synonyms of drink and pour
-                checkPourArray = System.IO.File.ReadAllLines(checkPour);
+                checkDrinkArray = File.ReadAllLines(checkDrink);  //reads synonyms of drink and pour
+                checkPourArray = File.ReadAllLines(checkPour);
             }
             catch (Exception e) //Catches the exception and prints the error
             {
@@ -425,7 +425,7 @@ namespace Malodux
             {
                 // Skip(20) then Take(10) covers the 21st to 30th lines. Line 21 overlaps the
                 // previous slice by one line, in the same way as the earlier read.
-                script1 = System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Take(System.Linq.Enumerable.Skip(System.IO.File.ReadLines(script), 20), 10));  //Reads 10 lines after the first 20 lines of the script file
+                script1 = File.ReadLines(script).Skip(20).Take(10).ToArray();  //Reads 10 lines after the first 20 lines of the script file
             }
             catch (Exception e) //Catches the exception and prints the error
             {
@@ -632,9 +632,9 @@ namespace Malodux
                 // The three riddles come from fixed line ranges of the riddle file: lines 1 to 9,
                 // lines 12 to 16, and lines 19 to 23. The lines in between are skipped, and
                 // editing the file means changing these counts.
-                Riddle1 = System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Take(System.IO.File.ReadLines(riddles), 9));  //Takes riddle 1
-                Riddle2 = System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Take(System.Linq.Enumerable.Skip(System.IO.File.ReadLines(riddles), 11), 5));  // 2
-                Riddle3 = System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Take(System.Linq.Enumerable.Skip(System.IO.File.ReadLines(riddles), 18), 5));  // 3
+                Riddle1 = File.ReadLines(riddles).Take(9).ToArray();  //Takes riddle 1
+                Riddle2 = File.ReadLines(riddles).Skip(11).Take(5).ToArray();  // 2
+                Riddle3 = File.ReadLines(riddles).Skip(18).Take(5).ToArray();  // 3
             }
             catch (Exception e) //Catches the exception and prints the error
             {
@@ -772,7 +772,7 @@ namespace Malodux
             {
                 // Skip(29) then Take(35) covers lines 30 to 64 of the script file. Line 30 repeats
                 // the end of the tavern slice.
-                script1 = System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Take(System.Linq.Enumerable.Skip(System.IO.File.ReadLines(script), 29), 35));
+                script1 = File.ReadLines(script).Skip(29).Take(35).ToArray();
             }
             catch (Exception e) //Catches the exception and prints the error
             {
@@ -801,7 +801,7 @@ namespace Malodux
             {
                 // Skip(63) then Take(3) covers lines 64 to 66. Line 64 was also the last line of
                 // the previous slice, so it is printed on both screens.
-                script1 = System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Take(System.Linq.Enumerable.Skip(System.IO.File.ReadLines(script), 63), 3));
+                script1 = File.ReadLines(script).Skip(63).Take(3).ToArray();
             }
             catch (Exception e) //Catches the exception and prints the error
             {
