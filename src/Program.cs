@@ -176,8 +176,8 @@ namespace Malodux
             bool looking = false;
             bool hammer = false;
             bool keychain = false;
-            int handsLeft = 0;
-            int wallsLeft = 0;
+            int handHits = 0;
+            int hammerHits = 0;
 
             // Only smashing a window with the hammer sets looking and ends this loop. Every other
             // branch prints text and asks again, unless one of the death endings exits the
@@ -245,8 +245,8 @@ namespace Malodux
                                 // third bare-handed hit on a wall always ends the game, for
                                 // example hits one, two and three give the death text on the
                                 // third.
-                                handsLeft++;
-                                if (handsLeft >= 3)
+                                handHits++;
+                                if (handHits >= 3)
                                 {
                                     Console.WriteLine("You hit the wall one final time. Your fist is bleeding.\nAs you lie on the ground outside the tavern you think to\nyourself; 'How did I get here? What did I do to deserve this?'");
                                     Console.WriteLine("Maybe it was something you did before the memory loss.\nAnyway, that doesn't matter now. You close your eyes one final time\nas you feel the sand blowing over your face.");
@@ -259,11 +259,11 @@ namespace Malodux
                             else if (hammer == true)
                             {
                                 Console.WriteLine("You hit the wall with your hammer. You notice a tiny dent where you hit.");
-                                // Counted apart from handsLeft, so with the hammer the player
+                                // Counted apart from handHits, so with the hammer the player
                                 // still gets three wall hits of its own before the sandstorm
                                 // ending, whatever happened bare-handed.
-                                wallsLeft++;
-                                if (wallsLeft >= 3)
+                                hammerHits++;
+                                if (hammerHits >= 3)
                                 {
                                     Console.WriteLine("You hit the wall with your hammer, but before you can look for the dent the sandstorm consumes you.");
                                     Console.WriteLine("\nYou died. Press any key to close this window.");
