@@ -38,7 +38,7 @@ namespace Malodux
         static void Main(string[] args)
         {
             //Variables
-            string[] script1 = null;
+            string[] scriptLines = null;
             // The three riddle arrays are filled in one try block later, after the
             // rock-paper-scissors game, and are only printed, never checked against an answer.
             string[] Riddle1 = null;
@@ -133,7 +133,7 @@ namespace Malodux
                 // Take(17) stops after 17 lines and returns fewer if the file is shorter, so a
                 // short script file shows a shorter intro rather than throwing. ReadLines is lazy,
                 // so the file is opened inside this try and is released once ToArray finishes.
-                script1 = File.ReadLines(script).Take(17).ToArray();  //Reads the first 17 lines from the script file
+                scriptLines = File.ReadLines(script).Take(17).ToArray();  //Reads the first 17 lines from the script file
             }
             catch (Exception e) //Catches the exception and prints the error
             {
@@ -145,7 +145,7 @@ namespace Malodux
             }
 
 
-            foreach (var line in script1)  //Prints the array created
+            foreach (var line in scriptLines)  //Prints the array created
             {
                 Console.WriteLine(line);
             }
@@ -325,14 +325,14 @@ namespace Malodux
             Thread.Sleep(1000);
 
 
-            script1 = null;
+            scriptLines = null;
 
 
             try  //Catches an Exception where the program can't read files
             {
                 // Skip(16) then Take(5) covers the 17th to 21st lines of the script file. The 17th
                 // line was already shown by the first Take(17), so it is printed again here.
-                script1 = File.ReadLines(script).Skip(16).Take(5).ToArray();  //Reads 5 lines after the first 16 lines of the script file
+                scriptLines = File.ReadLines(script).Skip(16).Take(5).ToArray();  //Reads 5 lines after the first 16 lines of the script file
             }
             catch (Exception e) //Catches the exception and prints the error
             {
@@ -344,7 +344,7 @@ namespace Malodux
             }
 
 
-            foreach (var line in script1)  //Prints the rest of the script according to the num lines given
+            foreach (var line in scriptLines)  //Prints the rest of the script according to the num lines given
             {
                 Console.WriteLine(line);
             }
@@ -417,7 +417,7 @@ namespace Malodux
             Thread.Sleep(1000);
 
             
-            script1 = null;
+            scriptLines = null;
 
 
 
@@ -425,7 +425,7 @@ namespace Malodux
             {
                 // Skip(20) then Take(10) covers the 21st to 30th lines. Line 21 overlaps the
                 // previous slice by one line, in the same way as the earlier read.
-                script1 = File.ReadLines(script).Skip(20).Take(10).ToArray();  //Reads 10 lines after the first 20 lines of the script file
+                scriptLines = File.ReadLines(script).Skip(20).Take(10).ToArray();  //Reads 10 lines after the first 20 lines of the script file
             }
             catch (Exception e) //Catches the exception and prints the error
             {
@@ -437,7 +437,7 @@ namespace Malodux
             }
 
 
-            foreach (var line in script1)  //Prints the rest of the script according to the num lines given
+            foreach (var line in scriptLines)  //Prints the rest of the script according to the num lines given
             {
                 Console.WriteLine(line);
             }
@@ -450,11 +450,11 @@ namespace Malodux
             Console.ReadLine();
 
 
-            // The screen is cleared and the saved script1 lines are printed again, so the dialogue
-            // looks as if it was edited in place. This depends on script1 still holding this
+            // The screen is cleared and the saved scriptLines are printed again, so the dialogue
+            // looks as if it was edited in place. This depends on scriptLines still holding this
             // slice, which is why it is not reused until after the challenge.
             Console.Clear();  //Redrawing the text with changes
-            foreach (var line in script1)
+            foreach (var line in scriptLines)
             {
                 Console.WriteLine(line);
             }
@@ -491,7 +491,7 @@ namespace Malodux
                     if (userInput.Contains(ans))
                     {
                         Console.Clear();
-                        foreach (var line in script1)
+                        foreach (var line in scriptLines)
                         {
                             Console.WriteLine(line);
                         }
@@ -624,7 +624,7 @@ namespace Malodux
 
 
 
-            script1 = null;
+            scriptLines = null;
 
 
             try  //Catches an Exception where the program can't read files
@@ -765,14 +765,14 @@ namespace Malodux
 
 
 
-            script1 = null;
+            scriptLines = null;
 
 
             try  //Catches an Exception where the program can't read files
             {
                 // Skip(29) then Take(35) covers lines 30 to 64 of the script file. Line 30 repeats
                 // the end of the tavern slice.
-                script1 = File.ReadLines(script).Skip(29).Take(35).ToArray();
+                scriptLines = File.ReadLines(script).Skip(29).Take(35).ToArray();
             }
             catch (Exception e) //Catches the exception and prints the error
             {
@@ -784,7 +784,7 @@ namespace Malodux
             }
 
 
-            foreach (var line in script1)  //Prints the rest of the script according to the num lines given (here a lot)
+            foreach (var line in scriptLines)  //Prints the rest of the script according to the num lines given (here a lot)
             {
                 Console.WriteLine(line);
             }
@@ -794,14 +794,14 @@ namespace Malodux
             Thread.Sleep(1000);
 
 
-            script1 = null;
+            scriptLines = null;
 
 
             try  //Catches an Exception where the program can't read files (c'mon, just a few more lines...)
             {
                 // Skip(63) then Take(3) covers lines 64 to 66. Line 64 was also the last line of
                 // the previous slice, so it is printed on both screens.
-                script1 = File.ReadLines(script).Skip(63).Take(3).ToArray();
+                scriptLines = File.ReadLines(script).Skip(63).Take(3).ToArray();
             }
             catch (Exception e) //Catches the exception and prints the error
             {
@@ -813,7 +813,7 @@ namespace Malodux
             }
 
 
-            foreach (var line in script1)  //Prints the rest of the script according to the num lines given
+            foreach (var line in scriptLines)  //Prints the rest of the script according to the num lines given
             {
                 Console.WriteLine(line);
             }
